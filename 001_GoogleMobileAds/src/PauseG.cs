@@ -73,7 +73,7 @@ public class PauseG : MonoBehaviour
 
 		// The pause button and screen are hidden while any of the game-over, level-complete or
 		// quit overlays is up.
-		if (GameOver.isOver == false && LevelComplete.isComplete == false && InExitGameGUI.isQuit == false)
+		if (masterObject1.isover == false && levelCompleteGui.isComplete == false && QuitGame.isQuit == false)
 			{
 				
 			

@@ -249,7 +249,7 @@ public class masterObject1 : MonoBehaviour {
 										PlayerPrefs.SetInt ("totalScore", temp);
 								
 						
-								LevelCompleteGui.isComplete = true;
+								levelCompleteGui.isComplete = true;
 								score = false;
 
 							
@@ -265,7 +265,7 @@ public class masterObject1 : MonoBehaviour {
 			Enemies = 14;
 						if (currentScore == 1400 && score == true) {
 								Time.timeScale = 0;
-			LevelCompleteGui.isComplete = true;
+			levelCompleteGui.isComplete = true;
 								temp = PlayerPrefs.GetInt ("totalScore");
 								temp = temp + currentScore;
 
@@ -283,7 +283,7 @@ public class masterObject1 : MonoBehaviour {
 			Enemies = 21;
 						if (currentScore == 2100 && score == true) {
 								Time.timeScale = 0;
-			LevelCompleteGui.isComplete = true;
+			levelCompleteGui.isComplete = true;
 								temp = PlayerPrefs.GetInt ("totalScore");
 								temp = temp + currentScore;
 
@@ -304,7 +304,7 @@ public class masterObject1 : MonoBehaviour {
 			Enemies = 22;
 						if (currentScore == 2200 && score == true) {
 								Time.timeScale = 0;
-			LevelCompleteGui.isComplete = true;
+			levelCompleteGui.isComplete = true;
 								temp = PlayerPrefs.GetInt ("totalScore");
 								temp = temp + currentScore;
 
