@@ -119,6 +119,7 @@ public class JobTests
 		Assert.False (Drawn ("Restart"));
 		Run (0.2f);
 		Assert.True (Drawn ("panel") && Drawn ("MainMenu") && Drawn ("Restart"));
+		Assert.False (Drawn ("pause"));
 		Assert.Equal (0, Time.timeScale);
 		Assert.Contains ("AdMob interstitial loaded", PlayerLoop.log);
 		Run (1);
@@ -170,6 +171,7 @@ public class JobTests
 		PlayerLoop.Frame ();
 		Assert.Equal (0, Time.timeScale);
 		Assert.Null (GameObject.Find ("CF-FPP"));
+		Assert.True (Drawn ("Mission: 01 Objective\n\nDifficulty: Easy"));
 		Press ("Resume Mission");
 		Assert.Equal (1, Time.timeScale);
 		Assert.NotNull (GameObject.Find ("CF-FPP"));
@@ -180,6 +182,11 @@ public class JobTests
 		Assert.Equal (2, Application.loadedLevel);
 		Assert.Equal (1, Time.timeScale);
 		Assert.NotNull (GameObject.Find ("CF-FPP"));
+		PlayerLoop.Frame ();
+		Press ("pause");
+		PlayerLoop.Frame ();
+		Assert.True (Press ("Exit"));
+		Assert.Equal ("Main_menu", Application.loadedLevelName);
 	}
 
 	static void Hide (string name)

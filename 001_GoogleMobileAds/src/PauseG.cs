@@ -147,26 +147,26 @@ public class PauseG : MonoBehaviour
 						{
 							
 							Time.timeScale = 1;
-							Application.LoadLevel ("MainMenu");
+							Application.LoadLevel ("Main_menu");
 							
 						}
 					
 
-						// Briefings are keyed on scene names "1" to "5"; any other scene name
-						// shows no briefing.
-						if (Application.loadedLevelName == "1" )
+						// Briefings are keyed on scene names "Level_01" to "Level_05"; any other
+						// scene name shows no briefing.
+						if (Application.loadedLevelName == "Level_01" )
 							GUI.Box (MissionDescR, "Mission: 01 Objective\n\n"+M1Brief+"", MissionDesc);
 
-						if (Application.loadedLevelName == "2" )
+						if (Application.loadedLevelName == "Level_02" )
 							GUI.Box (MissionDescR, "Mission: 02 Objective\n\n"+M2Brief+"", MissionDesc);
 							
-						if (Application.loadedLevelName == "3" )
+						if (Application.loadedLevelName == "Level_03" )
 							GUI.Box (MissionDescR, "Mission: 03 Objective\n\n"+M3Brief+"", MissionDesc);
 
-						if (Application.loadedLevelName == "4" )
+						if (Application.loadedLevelName == "Level_04" )
 							GUI.Box (MissionDescR, "Mission: 04 Objective\n\n"+M4Brief+"", MissionDesc);
 							
-						if (Application.loadedLevelName == "5" )
+						if (Application.loadedLevelName == "Level_05" )
 							GUI.Box (MissionDescR, "Mission: 05 Objective\n\n"+M5Brief+"", MissionDesc);
 					
 					

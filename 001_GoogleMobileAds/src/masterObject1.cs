@@ -216,6 +216,7 @@ public class masterObject1 : MonoBehaviour {
 		 {
 			
 				Debug.Log ("Game Over");		
+				isover = true;
 
 				
 				if (adToggle == true)
