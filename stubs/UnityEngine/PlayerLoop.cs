@@ -9,7 +9,7 @@ namespace UnityEngine
 	public static class PlayerLoop
 	{
 		public static float step = 0.02f;
-		public static float time;
+		internal static float time;
 		public static List<GameObject> objects = new List<GameObject> ();
 		public static List<KeyValuePair<string, Rect>> drawn = new List<KeyValuePair<string, Rect>> ();
 		public static List<string> log = new List<string> ();
