@@ -187,6 +187,13 @@ public class JobTests
 		PlayerLoop.Frame ();
 		Assert.True (Press ("Exit"));
 		Assert.Equal ("Main_menu", Application.loadedLevelName);
+		PlayerLoop.Load (2);
+		Hide ("CF-FPP");
+		PlayerLoop.Frame ();
+		Press ("pause");
+		PlayerLoop.Frame ();
+		Press ("Resume Mission");
+		Assert.Equal (1, Time.timeScale);
 	}
 
 	static void Hide (string name)

@@ -50,8 +50,8 @@ public class PauseG : MonoBehaviour
 	
 	private void Start ()
 	{
-		// Found by name once at start; renaming that object in the scene leaves this null and the
-		// pause branch then throws.
+		// Found by name once at start; renaming that object in the scene leaves this null, and
+		// the pause screen then neither hides nor shows it.
 		control = GameObject.Find("CF-FPP");
 
 		isPaused = false;
@@ -101,7 +101,7 @@ public class PauseG : MonoBehaviour
 					// otherwise we are guaranteed to be paused already, so draw the pause screen
 					else 
 					{
-						if (control.gameObject != null)
+						if (control != null)
 								{
 									 control.SetActive(false);
 
@@ -120,7 +120,7 @@ public class PauseG : MonoBehaviour
 						{	
 						// Reactivation happens before time resumes, so the control object is back
 						// in the same frame.
-						if (control.gameObject.activeInHierarchy == false)
+						if (control != null && control.gameObject.activeInHierarchy == false)
 								{
 									 control.SetActive(true);
 								}

@@ -115,12 +115,11 @@ public class masterObject1 : MonoBehaviour {
 		
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1));
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1));
-		// Position uses the unscaled Screen.width inside a scaled matrix, so the horizontal offset
-		// grows with the scale factor.
-		GUI.Box (new Rect (Screen.width / 8 - sizex / 2, offsetY7, sizex7, sizey7), " ", font);
-		GUI.Box (new Rect (Screen.width / 7f  - sizex/2, offsetY, sizex, sizey), "Score: " + currentScore, font);
-		GUI.Box (new Rect (Screen.width / 7f  - sizex3/2, offsetY3, sizex3, sizey3), "Killed: " + killed, font);
-		GUI.Box (new Rect (Screen.width / 7f  - sizex3/2, offsetY4, sizex4, sizey4), "Enimes: " + Enemies, font);
+		// Positions are in native units, as the matrix scales them to the screen.
+		GUI.Box (new Rect (native_width / 8 - sizex / 2, offsetY7, sizex7, sizey7), " ", font);
+		GUI.Box (new Rect (native_width / 7f  - sizex/2, offsetY, sizex, sizey), "Score: " + currentScore, font);
+		GUI.Box (new Rect (native_width / 7f  - sizex3/2, offsetY3, sizex3, sizey3), "Killed: " + killed, font);
+		GUI.Box (new Rect (native_width / 7f  - sizex3/2, offsetY4, sizex4, sizey4), "Enimes: " + Enemies, font);
 		
 
 
