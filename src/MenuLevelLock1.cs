@@ -93,8 +93,7 @@ public class MenuLevelLock1 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool d = true;
-        if (this.levelReached1 == d)
+        if (this.levelReached1 == true)
         {
             this.level1Unlocked.SetActive(true);
             this.level1Locked.SetActive(false);
@@ -105,7 +104,7 @@ public class MenuLevelLock1 : UnityEngine.MonoBehaviour
             this.level2Locked.SetActive(false);
             this.level2Unlocked.collider.active = true;
         }
-        if (this.levelReached2 == d)
+        if (this.levelReached2 == true)
         {
             this.level1Unlocked.SetActive(true);
             this.level1Locked.SetActive(false);
@@ -117,22 +116,7 @@ public class MenuLevelLock1 : UnityEngine.MonoBehaviour
             this.level3Locked.SetActive(false);
             this.level3Unlocked.collider.active = true;
         }
-        if (this.levelReached3 == d)
-        {
-            this.level1Unlocked.SetActive(true);
-            this.level1Locked.SetActive(false);
-            this.level1Unlocked.collider.active = true;
-            this.level2Unlocked.SetActive(true);
-            this.level2Locked.SetActive(false);
-            this.level2Unlocked.collider.active = true;
-            this.level3Unlocked.SetActive(true);
-            this.level3Locked.SetActive(false);
-            this.level3Unlocked.collider.active = true;
-            this.level4Unlocked.SetActive(true);
-            this.level4Locked.SetActive(false);
-            this.level4Unlocked.collider.active = true;
-        }
-        if (this.levelReached4 == d)
+        if (this.levelReached3 == true)
         {
             this.level1Unlocked.SetActive(true);
             this.level1Locked.SetActive(false);
@@ -147,7 +131,22 @@ public class MenuLevelLock1 : UnityEngine.MonoBehaviour
             this.level4Locked.SetActive(false);
             this.level4Unlocked.collider.active = true;
         }
-        else if (this.levelReached0 == d)
+        if (this.levelReached4 == true)
+        {
+            this.level1Unlocked.SetActive(true);
+            this.level1Locked.SetActive(false);
+            this.level1Unlocked.collider.active = true;
+            this.level2Unlocked.SetActive(true);
+            this.level2Locked.SetActive(false);
+            this.level2Unlocked.collider.active = true;
+            this.level3Unlocked.SetActive(true);
+            this.level3Locked.SetActive(false);
+            this.level3Unlocked.collider.active = true;
+            this.level4Unlocked.SetActive(true);
+            this.level4Locked.SetActive(false);
+            this.level4Unlocked.collider.active = true;
+        }
+        else if (this.levelReached0 == true)
         {
             this.level1Unlocked.SetActive(true);
             this.level1Locked.SetActive(false);
@@ -164,27 +163,27 @@ public class MenuLevelLock1 : UnityEngine.MonoBehaviour
         }
         if (UnityEngine.Input.GetMouseButtonDown(0))
         {
-            UnityEngine.Ray a = (UnityEngine.Camera.main as UnityEngine.Camera).ScreenPointToRay(UnityEngine.Input.mousePosition);
-            UnityEngine.RaycastHit b = default(UnityEngine.RaycastHit);
+            UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
+            UnityEngine.RaycastHit hit;
             // The ray stops at 20 units, so level buttons must sit within that distance of the
             // main camera and carry a collider.
-            if (UnityEngine.Physics.Raycast(a, out b, 20f))
+            if (UnityEngine.Physics.Raycast(ray, out hit, 20f))
             {
                 // Matched against the collider's GameObject name, which must equal these strings
                 // exactly.
-                if (b.collider.name == "Level01_button")
+                if (hit.collider.name == "Level01_button")
                 {
                     UnityEngine.Application.LoadLevel("Level_01");
                 }
-                if (b.collider.name == "Level02_button")
+                if (hit.collider.name == "Level02_button")
                 {
                     UnityEngine.Application.LoadLevel("Level_02");
                 }
-                if (b.collider.name == "Level03_button")
+                if (hit.collider.name == "Level03_button")
                 {
                     UnityEngine.Application.LoadLevel("Level_03");
                 }
-                if (b.collider.name == "Level04_button")
+                if (hit.collider.name == "Level04_button")
                 {
                     UnityEngine.Application.LoadLevel("Level_04");
                 }
@@ -196,9 +195,9 @@ public class MenuLevelLock1 : UnityEngine.MonoBehaviour
     {
         // GUI rects are laid out for a 1280x800 screen and stretched per axis. At 1920x1200 both
         // scales are 1.5, so a rect at x 100 draws at x 150.
-        float a = UnityEngine.Screen.width / this.native_width;
-        float b = UnityEngine.Screen.height / this.native_height;
-        UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(UnityEngine.Vector3.zero, UnityEngine.Quaternion.identity, new UnityEngine.Vector3(a, b, 1.0f));
+        float rx = UnityEngine.Screen.width / this.native_width;
+        float ry = UnityEngine.Screen.height / this.native_height;
+        UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(UnityEngine.Vector3.zero, UnityEngine.Quaternion.identity, new UnityEngine.Vector3(rx, ry, 1.0f));
         // A lower depth draws on top of other OnGUI scripts with a higher depth.
         UnityEngine.GUI.depth = -1000;
         UnityEngine.GUI.DrawTexture(this.backgrndR, this.backgrnd);
