@@ -36,8 +36,8 @@ public class testdamage : MonoBehaviour {
 			
 					if (stick.Pressed ()) {
 						Vector2	vec = stick.GetVec ();
-						float angle = stick.GetTilt ();
-						float th = stick.GetAngle ();
+						float tilt = stick.GetTilt ();
+						float angle = stick.GetAngle ();
 						// The true argument's meaning is set by TouchController; here only the
 						// resulting direction is read.
 						TouchStick.StickDir	dir = stick.GetDigitalDir (true);
