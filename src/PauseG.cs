@@ -68,7 +68,7 @@ public class PauseG : MonoBehaviour
 		float rx= Screen.width/native_width;
 		float ry = Screen.height/native_height;
 
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1));
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1));
 
 
 		// The pause button and screen are hidden while any of the game-over, level-complete or
@@ -120,7 +120,7 @@ public class PauseG : MonoBehaviour
 						{	
 						// Reactivation happens before time resumes, so the control object is back
 						// in the same frame.
-						if (control != null && control.gameObject.activeInHierarchy == false)
+						if (control != null && control.activeInHierarchy == false)
 								{
 									 control.SetActive(true);
 								}

@@ -43,7 +43,7 @@ public class guiScript : MonoBehaviour
 
 		float rx= Screen.width/native_width;
 		float ry = Screen.height/native_height;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1));
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1));
 
 		// The whole menu is hidden while the quit dialog flag is set.
 		if (QuitGame.isQuit == false) 

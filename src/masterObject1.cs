@@ -114,7 +114,6 @@ public class masterObject1 : MonoBehaviour {
 		float ry = Screen.height/native_height;
 		
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1));
-		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1));
 		// Positions are in native units, as the matrix scales them to the screen.
 		GUI.Box (new Rect (native_width / 8 - sizex / 2, offsetY7, sizex7, sizey7), " ", font);
 		GUI.Box (new Rect (native_width / 7f  - sizex/2, offsetY, sizex, sizey), "Score: " + currentScore, font);

@@ -47,7 +47,7 @@ public class soldierInstantiate : MonoBehaviour
 		{
 			
 			
-			Rigidbody clone = Instantiate (prefabSoldier,transform.position,transform.rotation) as Rigidbody;
+			clone = Instantiate (prefabSoldier,transform.position,transform.rotation) as Rigidbody;
 			myTimer = 13;
 
 			counter ++;
