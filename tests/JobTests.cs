@@ -1,4 +1,5 @@
-// One test a job of shared/jobs.md, driving the host's scenes through the player loop as Play does.
+// One test for each thing a player does in the game, driving the host's scenes through the
+// player loop as Play does.
 using System.Linq;
 using RAIN.Core;
 using UnityEngine;
